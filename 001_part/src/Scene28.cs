@@ -1,0 +1,55 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class Scene28 : MonoBehaviour
+{
+	
+	public Font font;
+	public int fontSize =  25;
+	public double letterPause =  (double)0.05f;
+	public AudioClip sound;
+	[NonSerialized]
+	public static string showText =  "\n\t.......";
+	private string word =  "Phil";
+	public GUIStyle myStyle;
+	
+	public void OnGUI()
+	{
+		GUI.Label(new Rect(1,225,900,100), word, myStyle);
+	}
+	
+	public void Start()
+	{
+		StartCoroutine(TypeText());
+	}
+	
+	public IEnumerator TypeText()
+	{
+		int x =  0;
+		// Nine characters, "\n\t" included, take 0.45 s to type.
+		char[] _showText = showText.ToCharArray();
+		int of = _showText.Length;
+		while (x < of)
+		{
+			word += _showText[x];
+			if (sound)
+			{
+				audio.PlayOneShot(sound);
+			}
+			yield return new WaitForSeconds(((float)(letterPause)));
+			x++;
+		}
+	}
+	
+	public void Update()
+	{
+		if (Input.GetMouseButton(0))
+		{
+			Application.LoadLevel("Scene 29");
+		}
+	}
+	
+}

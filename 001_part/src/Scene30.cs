@@ -1,0 +1,58 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class Scene30 : MonoBehaviour
+{
+	
+	public Font font;
+	public int fontSize =  25;
+	public double letterPause =  (double)0.05f;
+	public AudioClip sound;
+	/// <summary>
+	/// Punctuation is typed like letters: 12 characters at 0.05 s take 0.6 s.
+	/// </summary>
+	[NonSerialized]
+	public static string showText =  "\n\tF(^& you!";
+	private string word =  "Phil";
+	public GUIStyle myStyle;
+	
+	public void OnGUI()
+	{
+		GUI.Label(new Rect(1,225,900,100), word, myStyle);
+	}
+	
+	public void Start()
+	{
+		StartCoroutine(TypeText());
+	}
+	
+	public IEnumerator TypeText()
+	{
+		int x =  0;
+		char[] _showText = showText.ToCharArray();
+		int of = _showText.Length;
+		while (x < of)
+		{
+			word += _showText[x];
+			if (sound)
+			{
+				audio.PlayOneShot(sound);
+			}
+			yield return new WaitForSeconds(((float)(letterPause)));
+			x++;
+		}
+	}
+	
+	public void Update()
+	{
+		if (Input.GetMouseButton(0))
+		{
+			// Leads to "Scene 31", which in turn goes on to "Scene 32".
+			Application.LoadLevel("Scene 31");
+		}
+	}
+	
+}

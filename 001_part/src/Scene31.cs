@@ -1,0 +1,56 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class Scene31 : MonoBehaviour
+{
+	
+	public Font font;
+	public int fontSize =  25;
+	public double letterPause =  (double)0.05f;
+	public AudioClip sound;
+	[NonSerialized]
+	public static string showText =  "\n\tYes I beat Anubis.";
+	private string word =  "Phil";
+	public GUIStyle myStyle;
+	
+	public void OnGUI()
+	{
+		GUI.Label(new Rect(1,225,900,100), word, myStyle);
+	}
+	
+	public void Start()
+	{
+		StartCoroutine(TypeText());
+	}
+	
+	public IEnumerator TypeText()
+	{
+		int x =  0;
+		// 20 characters at 0.05 s take 1.0 s before the line is complete.
+		char[] _showText = showText.ToCharArray();
+		int of = _showText.Length;
+		while (x < of)
+		{
+			word += _showText[x];
+			if (sound)
+			{
+				audio.PlayOneShot(sound);
+			}
+			yield return new WaitForSeconds(((float)(letterPause)));
+			x++;
+		}
+	}
+	
+	public void Update()
+	{
+		if (Input.GetMouseButton(0))
+		{
+			// "Scene 32" is also where Scene29 leads, so both paths meet there.
+			Application.LoadLevel("Scene 32");
+		}
+	}
+	
+}

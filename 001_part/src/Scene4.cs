@@ -1,0 +1,54 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class Scene4 : MonoBehaviour
+{
+	
+	public double letterPause =  (double)0.05f;
+	public AudioClip sound;
+	[NonSerialized]
+	public static string showText =  "\n\tI am a pharaoh. I must make it to the afterlife.";
+	private string word =  "Phil";
+	public GUIStyle myStyle;
+	
+	public void OnGUI()
+	{
+		GUI.Label(new Rect(1,225,900,100), word, myStyle);
+	}
+	
+	public void Start()
+	{
+		StartCoroutine(TypeText());
+	}
+	
+	public IEnumerator TypeText()
+	{
+		int x =  0;
+		// 50 characters at 0.05 s take 2.5 s; clicking earlier leaves the line unfinished.
+		char[] _showText = showText.ToCharArray();
+		int of = _showText.Length;
+		while (x < of)
+		{
+			word += _showText[x];
+			if (sound)
+			{
+				audio.PlayOneShot(sound);
+			}
+			yield return new WaitForSeconds(((float)(letterPause)));
+			x++;
+		}
+	}
+	
+	public void Update()
+	{
+		if (Input.GetMouseButton(0))
+		{
+			// Any frame with the left button down loads "Scene 5".
+			Application.LoadLevel("Scene 5");
+		}
+	}
+	
+}
