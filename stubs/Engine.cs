@@ -1,0 +1,219 @@
+// The engine's part of the Unity stand-in: the frame loop that runs the scripts' messages in game time,
+// coroutines, level loading from the build settings that the host hands in, mouse input and what the
+// GUI drew. The host (the player, or a test) drives it; it is no part of Unity's scripting surface.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public static class Engine
+	{
+		public const double frameTime = 1.0 / 60, fixedTime = 0.02;
+
+		public struct Drawing
+		{
+			public readonly bool isButton;
+			public readonly Rect position;
+			public readonly string text;
+
+			public Drawing(bool isButton, Rect position, string text)
+			{
+				this.isButton = isButton;
+				this.position = position;
+				this.text = text;
+			}
+		}
+
+		private class Coroutine
+		{
+			public MonoBehaviour owner;
+			public IEnumerator routine;
+			public double wakeTime;
+			public int yieldFrame;
+		}
+
+		// The levels of the build, in order: a name and what builds the level's objects.
+		public static List<KeyValuePair<string, Action>> buildSettings = new List<KeyValuePair<string, Action>>();
+		public static string level;
+		public static bool quit;
+		public static TextWriter output = Console.Out;
+		public static readonly List<string> reports = new List<string>();
+		public static readonly List<GameObject> objects = new List<GameObject>();
+		// What OnGUI drew in the last frame.
+		public static List<Drawing> drawn = new List<Drawing>();
+		public static event Action<string> levelLoaded;
+
+		internal static double deltaTime = frameTime;
+		internal static bool mouseHeld;
+		internal static Vector2 mousePosition;
+		private static bool clickNextFrame;
+		private static Vector2 clickPosition;
+		private static int frame, fixedSteps;
+		private static KeyValuePair<string, Action>? pendingLevel;
+		private static readonly List<Coroutine> coroutines = new List<Coroutine>();
+		private static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
+
+		public static double time { get { return frame * frameTime; } }
+
+		// Back to an empty engine at time 0; the build settings and the output stay.
+		public static void Reset()
+		{
+			Clear();
+			level = null;
+			quit = false;
+			reports.Clear();
+			drawn = new List<Drawing>();
+			frame = fixedSteps = 0;
+			pendingLevel = null;
+			clickNextFrame = mouseHeld = false;
+		}
+
+		public static void Report(string message)
+		{
+			reports.Add(message);
+			output.WriteLine(message);
+		}
+
+		// The left mouse button is down, at that point of the screen, for the next frame.
+		public static void Click(Vector2 position)
+		{
+			clickNextFrame = true;
+			clickPosition = position;
+		}
+
+		internal static void RequestLevel(string name)
+		{
+			int index = buildSettings.FindIndex(l => l.Key == name);
+			if (index < 0)
+				Report("Level '" + name + "' couldn't be loaded because it has not been added to the build settings.");
+			else
+				pendingLevel = buildSettings[index];
+		}
+
+		public static void RunFor(double seconds)
+		{
+			for (int frames = (int)Math.Round(seconds / frameTime); frames > 0 && !quit; frames--)
+				Frame();
+		}
+
+		public static void Frame()
+		{
+			if (pendingLevel.HasValue)
+			{
+				KeyValuePair<string, Action> next = pendingLevel.Value;
+				pendingLevel = null;
+				Clear();
+				level = next.Key;
+				next.Value();
+				if (levelLoaded != null)
+					levelLoaded(level);
+			}
+			mouseHeld = clickNextFrame;
+			mousePosition = clickPosition;
+			clickNextFrame = false;
+			List<MonoBehaviour> scripts = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+			foreach (MonoBehaviour script in scripts.Where(s => !s.started))
+			{
+				script.started = true;
+				Send(script, "Start");
+			}
+			deltaTime = fixedTime;
+			for (; fixedSteps * fixedTime <= time + 1e-9; fixedSteps++)
+			{
+				Send(scripts, "FixedUpdate");
+				PhysicsStep();
+			}
+			deltaTime = frameTime;
+			Send(scripts, "Update");
+			foreach (Coroutine c in coroutines.ToList())
+				if (c.yieldFrame < frame && c.wakeTime <= time)
+					Resume(c);
+			Send(scripts, "LateUpdate");
+			drawn = new List<Drawing>();
+			Send(scripts, "OnGUI");
+			frame++;
+		}
+
+		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+		{
+			Coroutine c = new Coroutine { owner = owner, routine = routine };
+			coroutines.Add(c);
+			Resume(c);
+		}
+
+		private static void Resume(Coroutine c)
+		{
+			bool running = false;
+			if (c.owner)
+			{
+				try
+				{
+					running = c.routine.MoveNext();
+				}
+				catch (Exception e)
+				{
+					ReportException(e);
+				}
+			}
+			if (!running)
+			{
+				coroutines.Remove(c);
+				return;
+			}
+			WaitForSeconds wait = c.routine.Current as WaitForSeconds;
+			c.yieldFrame = frame;
+			c.wakeTime = time + (wait != null ? wait.seconds - 1e-6 : 0);
+		}
+
+		private static void Send(List<MonoBehaviour> scripts, string message)
+		{
+			foreach (MonoBehaviour script in scripts)
+				if (script)
+					Send(script, message);
+		}
+
+		// Unity messages are found by name, public or not; an exception is reported and the frame goes on.
+		internal static void Send(Component target, string message, params object[] args)
+		{
+			Type type = target.GetType();
+			string key = type.FullName + "." + message;
+			MethodInfo method;
+			if (!messages.TryGetValue(key, out method))
+				messages[key] = method = type.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			if (method == null)
+				return;
+			try
+			{
+				method.Invoke(target, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				ReportException(e.InnerException);
+			}
+		}
+
+		private static void ReportException(Exception e)
+		{
+			Report(e.GetType().Name + ": " + e.Message);
+		}
+
+		private static void Clear()
+		{
+			foreach (GameObject o in objects)
+			{
+				o.destroyed = true;
+				o.components.ForEach(c => c.destroyed = true);
+			}
+			objects.Clear();
+			coroutines.Clear();
+		}
+
+		private static void PhysicsStep()
+		{
+		}
+	}
+}
