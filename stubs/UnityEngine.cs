@@ -65,13 +65,18 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		public T AddComponent<T>() where T : Component, new()
+		public Component AddComponent(Type type)
 		{
-			T component = new T();
+			Component component = (Component)Activator.CreateInstance(type);
 			component.name = name;
 			component.gameObject = this;
 			components.Add(component);
 			return component;
+		}
+
+		public T AddComponent<T>() where T : Component
+		{
+			return (T)AddComponent(typeof(T));
 		}
 
 		public Component GetComponent(Type type)

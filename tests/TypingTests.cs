@@ -12,6 +12,7 @@ public class TypingTests
 	{
 		Engine.Reset();
 		Engine.output = TextWriter.Null;
+		Engine.buildSettings = BuildSettings.Levels();
 	}
 
 	private static string Label()
@@ -30,9 +31,8 @@ public class TypingTests
 		Engine.RunFor(0.05);
 		Assert.Equal("Narrator\n\t", Label());
 		Assert.Equal(2, source.played.Count);
-		Engine.Click(new Vector2());
-		Engine.Frame();
-		Assert.Equal("Level 'Scene 2' couldn't be loaded because it has not been added to the build settings.", Engine.reports.Single());
+		Player.Click(new Vector2());
+		Assert.Equal("Scene 2", Engine.level);
 	}
 
 	[Fact]
@@ -62,12 +62,16 @@ public class TypingTests
 	}
 
 	[Fact]
-	public void ATypesItsLineFromAnEmptyLabel()
+	public void ATypesItsLineFromAnEmptyLabelAndAClickAsksForALevelNotInTheBuildSettingsWhichLeavesItAsItIs()
 	{
 		new GameObject("a").AddComponent<a>();
 		Engine.Frame();
 		Assert.Equal("B", Label());
 		Engine.RunFor(5);
+		Assert.Equal("Bo", Label());
+		Player.Click(new Vector2());
+		Assert.Null(Engine.level);
+		Assert.Equal("Level '' couldn't be loaded because it has not been added to the build settings.", Engine.reports.Single());
 		Assert.Equal("Bo", Label());
 	}
 }

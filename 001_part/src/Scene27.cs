@@ -53,7 +53,7 @@ public class Scene27 : MonoBehaviour
 	public void Update()
 	{
 		// GetMouseButton is true on every frame the button is held, so a click during typing skips
-		// straight to "Scene 29".
+		// straight to "Scene 28".
 		if (Input.GetMouseButton(0))
 		{
 			Application.LoadLevel("Scene 28");

@@ -48,9 +48,8 @@ public class Scene29 : MonoBehaviour
 	{
 		if (Input.GetMouseButton(0))
 		{
-			// Goes straight to "Scene 32", the same scene Scene31 leads to; that name must be in
-			// the build list.
-			Application.LoadLevel("Scene 32");
+			// Goes on to "Scene 30"; that name must be in the build list.
+			Application.LoadLevel("Scene 30");
 		}
 	}
 	

@@ -48,7 +48,7 @@ public class Scene31 : MonoBehaviour
 	{
 		if (Input.GetMouseButton(0))
 		{
-			// "Scene 32" is also where Scene29 leads, so both paths meet there.
+			// Goes on to "Scene 32", the next scene of the story.
 			Application.LoadLevel("Scene 32");
 		}
 	}
