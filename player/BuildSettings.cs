@@ -26,8 +26,33 @@ public static class BuildSettings
 		}
 		levels.Add(Level("Credits", () => Put("Credits", typeof(creds))));
 		levels.Add(Level("Menu", () => Put("Menu", typeof(MenuTitle))));
-		levels.Add(Level("test1", () => { }));
+		levels.Add(Level("test1", Test1));
 		return levels;
+	}
+
+	// The boat on the water, the cat on the boat, the caverns and the camera; only what the scripts read is set.
+	private static void Test1()
+	{
+		GameObject water = Put("water", typeof(MeshFilter), typeof(scroll));
+		water.GetComponent<MeshFilter>().mesh = new Mesh { uv = new[] { new Vector2(0, 0), new Vector2(1, 0), new Vector2(0, 1), new Vector2(1, 1) } };
+		GameObject boat = Put("boat", typeof(Rigidbody), typeof(boatRocking2), typeof(boatRocking), typeof(Collider));
+		boat.tag = "platform";
+		boat.transform.position = new Vector3(0, 5, 0);
+		boatRocking2 buoyancy = boat.GetComponent<boatRocking2>();
+		buoyancy.floatHeight = 2;
+		buoyancy.bounceDamp = 0.2f;
+		Collider deck = boat.GetComponent<Collider>();
+		deck.isTrigger = true;
+		deck.size = new Vector3(2, 1, 4);
+		GameObject cat = Put("cat", typeof(Collider), typeof(sticky));
+		cat.transform.position = new Vector3(0, 5.5f, 0);
+		cavernControl caverns = Put("caverns", typeof(cavernControl)).GetComponent<cavernControl>();
+		caverns.cavern1 = Put("cavern 1").transform;
+		caverns.cavern2 = Put("cavern 2").transform;
+		caverns.cavern2.position = new Vector3(150, 0, 0);
+		GameObject camera = Put("camera", typeof(SmoothLookAt), typeof(HeightLabel));
+		camera.GetComponent<SmoothLookAt>().target = boat.transform;
+		camera.GetComponent<HeightLabel>().target = boat.transform;
 	}
 
 	private static KeyValuePair<string, Action> Level(string name, Action build)

@@ -48,8 +48,10 @@ public static class Player
 			if (!Press(words[1]))
 				Console.WriteLine("No button says '" + words[1] + "'.");
 		}
+		else if (command == "show")
+			Show();
 		else
-			Console.WriteLine("Commands: wait SECONDS, click, press TEXT, quit.");
+			Console.WriteLine("Commands: wait SECONDS, click, press TEXT, show, quit.");
 	}
 
 	// The left button down for one frame, then up for the frame in which a level it asked for is loaded.
@@ -74,6 +76,16 @@ public static class Player
 			}
 		}
 		return false;
+	}
+
+	// Each object of the level with its world position, and a mesh's first UV.
+	private static void Show()
+	{
+		foreach (GameObject o in Engine.objects)
+		{
+			MeshFilter filter = o.GetComponent<MeshFilter>();
+			Console.WriteLine(o.name + " " + o.transform.position + (filter ? " uv " + filter.mesh.uv[0] : ""));
+		}
 	}
 
 	// What the level draws: GUIText texts, each label's text, and the buttons on one line.

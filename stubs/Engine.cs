@@ -55,6 +55,7 @@ namespace UnityEngine
 		private static int frame, fixedSteps;
 		private static KeyValuePair<string, Action>? pendingLevel;
 		private static readonly List<Coroutine> coroutines = new List<Coroutine>();
+		private static HashSet<KeyValuePair<Collider, Collider>> touching = new HashSet<KeyValuePair<Collider, Collider>>();
 		private static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
 
 		public static double time { get { return frame * frameTime; } }
@@ -115,7 +116,7 @@ namespace UnityEngine
 			mouseHeld = clickNextFrame;
 			mousePosition = clickPosition;
 			clickNextFrame = false;
-			List<MonoBehaviour> scripts = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+			List<MonoBehaviour> scripts = Components<MonoBehaviour>();
 			foreach (MonoBehaviour script in scripts.Where(s => !s.started))
 			{
 				script.started = true;
@@ -210,10 +211,50 @@ namespace UnityEngine
 			}
 			objects.Clear();
 			coroutines.Clear();
+			touching.Clear();
 		}
 
+		private static List<T> Components<T>()
+		{
+			return objects.SelectMany(o => o.components).OfType<T>().ToList();
+		}
+
+		// Plain physics, not Unity's: unit mass under gravity and the forces added since the last step, and
+		// box triggers (axis-aligned, unrotated) that tell both objects' scripts of each overlap and parting.
 		private static void PhysicsStep()
 		{
+			foreach (Rigidbody body in Components<Rigidbody>())
+			{
+				body.velocity += (Physics.gravity + body.force) * (float)fixedTime;
+				body.force = new Vector3();
+				body.transform.position += body.velocity * (float)fixedTime;
+			}
+			List<Collider> colliders = Components<Collider>();
+			HashSet<KeyValuePair<Collider, Collider>> overlapping = new HashSet<KeyValuePair<Collider, Collider>>();
+			for (int i = 0; i < colliders.Count; i++)
+				for (int j = i + 1; j < colliders.Count; j++)
+					if ((colliders[i].isTrigger || colliders[j].isTrigger) && Overlap(colliders[i], colliders[j]))
+						overlapping.Add(new KeyValuePair<Collider, Collider>(colliders[i], colliders[j]));
+			foreach (KeyValuePair<Collider, Collider> pair in overlapping)
+				SendPair(pair, "OnTriggerStay");
+			foreach (KeyValuePair<Collider, Collider> pair in touching.Where(p => !overlapping.Contains(p)))
+				SendPair(pair, "OnTriggerExit");
+			touching = overlapping;
+		}
+
+		private static bool Overlap(Collider a, Collider b)
+		{
+			Vector3 distance = a.transform.position - b.transform.position;
+			Vector3 reach = (a.size + b.size) / 2;
+			return Math.Abs(distance.x) < reach.x && Math.Abs(distance.y) < reach.y && Math.Abs(distance.z) < reach.z;
+		}
+
+		private static void SendPair(KeyValuePair<Collider, Collider> pair, string message)
+		{
+			foreach (MonoBehaviour script in pair.Key.gameObject.components.OfType<MonoBehaviour>().ToList())
+				Send(script, message, pair.Value);
+			foreach (MonoBehaviour script in pair.Value.gameObject.components.OfType<MonoBehaviour>().ToList())
+				Send(script, message, pair.Key);
 		}
 	}
 }
