@@ -160,7 +160,6 @@ namespace UnityEngine
 		}
 
 		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
-		public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
 		public float magnitude { get { return (float)Math.Sqrt(Dot(this, this)); } }
 		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : new Vector3(); } }
 

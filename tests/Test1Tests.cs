@@ -79,10 +79,10 @@ public class Test1Tests
 	{
 		Vector3 target = boat.position;
 		Assert.Equal(new Vector3(target.y + 15, target.y + 5, target.z), camera.position);
-		Vector3 forward = camera.rotation * Vector3.forward;
+		Vector3 forward = camera.rotation * new Vector3(0, 0, 1);
 		Assert.InRange(forward.x, -0.5f, -0.01f);
 		Engine.RunFor(2);
-		Assert.InRange((camera.rotation * Vector3.forward).x, -1, -0.999f);
+		Assert.InRange((camera.rotation * new Vector3(0, 0, 1)).x, -1, -0.999f);
 	}
 
 	[Fact]
@@ -92,7 +92,7 @@ public class Test1Tests
 		look.smooth = false;
 		Engine.Frame();
 		Vector3 towards = (boat.position - camera.position).normalized;
-		Assert.Equal(0, ((camera.rotation * Vector3.forward) - towards).magnitude, 4);
+		Assert.Equal(0, ((camera.rotation * new Vector3(0, 0, 1)) - towards).magnitude, 4);
 		look.target = null;
 		Vector3 position = camera.position;
 		Quaternion rotation = camera.rotation;
