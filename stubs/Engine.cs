@@ -56,7 +56,7 @@ namespace UnityEngine
 		private static KeyValuePair<string, Action>? pendingLevel;
 		private static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		private static HashSet<KeyValuePair<Collider, Collider>> touching = new HashSet<KeyValuePair<Collider, Collider>>();
-		private static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
+		private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
 		public static double time { get { return frame * frameTime; } }
 
@@ -181,10 +181,9 @@ namespace UnityEngine
 		internal static void Send(Component target, string message, params object[] args)
 		{
 			Type type = target.GetType();
-			string key = type.FullName + "." + message;
 			MethodInfo method;
-			if (!messages.TryGetValue(key, out method))
-				messages[key] = method = type.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			if (!messages.TryGetValue((type, message), out method))
+				messages[(type, message)] = method = type.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (method == null)
 				return;
 			try
