@@ -48,9 +48,9 @@ namespace UnityEngine
 		public static event Action<string> levelLoaded;
 
 		internal static double deltaTime = frameTime;
-		internal static bool mouseHeld;
+		internal static bool mouseHeld, mouseDown;
 		internal static Vector2 mousePosition;
-		private static bool clickNextFrame;
+		private static int clickFrames;
 		private static Vector2 clickPosition;
 		private static int frame, fixedSteps;
 		private static KeyValuePair<string, Action>? pendingLevel;
@@ -70,7 +70,8 @@ namespace UnityEngine
 			drawn = new List<Drawing>();
 			frame = fixedSteps = 0;
 			pendingLevel = null;
-			clickNextFrame = mouseHeld = false;
+			clickFrames = 0;
+			mouseHeld = mouseDown = false;
 		}
 
 		public static void Report(string message)
@@ -79,10 +80,10 @@ namespace UnityEngine
 			output.WriteLine(message);
 		}
 
-		// The left mouse button is down, at that point of the screen, for the next frame.
-		public static void Click(Vector2 position)
+		// The left mouse button is down, at that point of the screen, for the next frames.
+		public static void Click(Vector2 position, int frames = 1)
 		{
-			clickNextFrame = true;
+			clickFrames = frames;
 			clickPosition = position;
 		}
 
@@ -113,9 +114,11 @@ namespace UnityEngine
 				if (levelLoaded != null)
 					levelLoaded(level);
 			}
-			mouseHeld = clickNextFrame;
+			mouseDown = clickFrames > 0 && !mouseHeld;
+			mouseHeld = clickFrames > 0;
 			mousePosition = clickPosition;
-			clickNextFrame = false;
+			if (clickFrames > 0)
+				clickFrames--;
 			List<MonoBehaviour> scripts = Components<MonoBehaviour>();
 			foreach (MonoBehaviour script in scripts.Where(s => !s.started))
 			{

@@ -364,9 +364,9 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		public static bool GetMouseButton(int button)
+		public static bool GetMouseButtonDown(int button)
 		{
-			return button == 0 && Engine.mouseHeld;
+			return button == 0 && Engine.mouseDown;
 		}
 	}
 

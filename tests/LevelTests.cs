@@ -21,7 +21,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void TheStoryChainShowsEverySceneInOrderThenTheCredits()
+	public void TheStoryChainShowsEverySceneInOrderThenTheCreditsOneHeldClickEach()
 	{
 		List<string> loaded = new List<string>();
 		Engine.levelLoaded += loaded.Add;
@@ -32,7 +32,9 @@ public class LevelTests
 			{
 				Engine.RunFor(1);
 				Assert.Contains("\n", Engine.drawn.Single().text);
-				Player.Click(new Vector2());
+				// A click held for a few frames is one press: the next level does not see it.
+				Engine.Click(new Vector2(), 5);
+				Engine.RunFor(0.1);
 			}
 		}
 		finally

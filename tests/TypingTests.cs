@@ -62,14 +62,15 @@ public class TypingTests
 	}
 
 	[Fact]
-	public void ATypesItsLineFromAnEmptyLabelAndAClickAsksForALevelNotInTheBuildSettingsWhichLeavesItAsItIs()
+	public void ATypesItsLineFromAnEmptyLabelAndAHeldClickAsksOnceForALevelNotInTheBuildSettingsWhichLeavesItAsItIs()
 	{
 		new GameObject("a").AddComponent<a>();
 		Engine.Frame();
 		Assert.Equal("B", Label());
 		Engine.RunFor(5);
 		Assert.Equal("Bo", Label());
-		Player.Click(new Vector2());
+		Engine.Click(new Vector2(), 3);
+		Engine.RunFor(0.05);
 		Assert.Null(Engine.level);
 		Assert.Equal("Level '' couldn't be loaded because it has not been added to the build settings.", Engine.reports.Single());
 		Assert.Equal("Bo", Label());

@@ -65,9 +65,8 @@ public class Sccene8 : MonoBehaviour
 
     public virtual void Update()
     {
-        // This is checked every frame, so holding or clicking the button skips the rest of the
-        // typing.
-        if (Input.GetMouseButton(0))
+        // This is checked every frame, so clicking the button skips the rest of the typing.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 9");
         }

@@ -69,8 +69,8 @@ public class Sceen15 : MonoBehaviour
 
     public virtual void Update()
     {
-        // This is true on every held frame, so a click can cut the typing short.
-        if (Input.GetMouseButton(0))
+        // This is true on the frame of a press, so a click can cut the typing short.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 16");
         }

@@ -73,7 +73,7 @@ public class Scene1 : MonoBehaviour
     public virtual void Update()
     {
         // This is checked each frame, so a press during typing moves on at once.
-        if (Input.GetMouseButton(0))
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 2");
         }

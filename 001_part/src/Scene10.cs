@@ -68,11 +68,11 @@ public class Scene10 : MonoBehaviour
     }
 
     /// <summary>
-    /// GetMouseButton is true each frame it is held, so typing can be skipped.
+    /// GetMouseButtonDown is true on the frame of a press only, so typing can be skipped.
     /// </summary>
     public virtual void Update()
     {
-        if (Input.GetMouseButton(0))
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 11");
         }

@@ -69,8 +69,8 @@ public class Scene12 : MonoBehaviour
 
     public virtual void Update()
     {
-        // True on every held frame, so the scene can be left before typing ends.
-        if (Input.GetMouseButton(0))
+        // True on the frame of a press, so the scene can be left before typing ends.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 13");
         }

@@ -71,7 +71,7 @@ public class Scene13 : MonoBehaviour
     public virtual void Update()
     {
         // Checked every frame, so a press cuts off any remaining typing.
-        if (Input.GetMouseButton(0))
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 14");
         }

@@ -68,8 +68,8 @@ public class Scene14 : MonoBehaviour
 
     public virtual void Update()
     {
-        // Held-button polling means any click during typing skips ahead.
-        if (Input.GetMouseButton(0))
+        // Press polling means any click during typing skips ahead.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 15");
         }

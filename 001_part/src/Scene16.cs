@@ -69,8 +69,8 @@ public class Scene16 : MonoBehaviour
 
     public virtual void Update()
     {
-        // Checked every frame the button is held, so typing need not finish first.
-        if (Input.GetMouseButton(0))
+        // Checked every frame, so typing need not finish first.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 17");
         }

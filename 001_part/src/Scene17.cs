@@ -68,8 +68,8 @@ public class Scene17 : MonoBehaviour
 
     public virtual void Update()
     {
-        // This is true every held frame, so a click can leave the scene mid-line.
-        if (Input.GetMouseButton(0))
+        // This is true on the frame of a press, so a click can leave the scene mid-line.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 18");
         }

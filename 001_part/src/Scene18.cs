@@ -69,7 +69,7 @@ public class Scene18 : MonoBehaviour
     public virtual void Update()
     {
         // Polled every frame, so pressing during typing moves on immediately.
-        if (Input.GetMouseButton(0))
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 19");
         }

@@ -68,8 +68,8 @@ public class Scene19 : MonoBehaviour
 
     public virtual void Update()
     {
-        // True on every held frame, so a click can skip the rest of the typing.
-        if (Input.GetMouseButton(0))
+        // True on the frame of a press, so a click can skip the rest of the typing.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 20");
         }

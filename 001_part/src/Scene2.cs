@@ -69,7 +69,7 @@ public class Scene2 : MonoBehaviour
     public virtual void Update()
     {
         // Checked every frame, so a press during typing moves to the next scene at once.
-        if (Input.GetMouseButton(0))
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 3");
         }

@@ -68,8 +68,8 @@ public class Scene20 : MonoBehaviour
 
     public virtual void Update()
     {
-        // True on every held frame, so the scene can end before typing finishes.
-        if (Input.GetMouseButton(0))
+        // True on the frame of a press, so the scene can end before typing finishes.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 21");
         }

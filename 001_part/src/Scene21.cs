@@ -69,7 +69,7 @@ public class Scene21 : MonoBehaviour
     public virtual void Update()
     {
         // Polled every frame, so a click during typing skips ahead.
-        if (Input.GetMouseButton(0))
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 22");
         }

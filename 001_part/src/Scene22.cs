@@ -69,8 +69,8 @@ public class Scene22 : MonoBehaviour
 
     public virtual void Update()
     {
-        // True each frame the button is held, so a press can cut typing short.
-        if (Input.GetMouseButton(0))
+        // True on the frame the button goes down, so a press can cut typing short.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 23");
         }

@@ -70,7 +70,7 @@ public class Scene23 : MonoBehaviour
     public virtual void Update()
     {
         // Checked every frame, so a click moves on even mid-line.
-        if (Input.GetMouseButton(0))
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 24");
         }

@@ -68,8 +68,8 @@ public class Scene24 : MonoBehaviour
 
     public virtual void Update()
     {
-        // True on every held frame, so typing can be skipped with a click.
-        if (Input.GetMouseButton(0))
+        // True on the frame of a press, so typing can be skipped with a click.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 25");
         }

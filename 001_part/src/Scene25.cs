@@ -70,7 +70,7 @@ public class Scene25 : MonoBehaviour
     public virtual void Update()
     {
         // Polled every frame, so a press during typing goes straight to the next scene.
-        if (Input.GetMouseButton(0))
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 26");
         }

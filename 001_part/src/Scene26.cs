@@ -69,8 +69,8 @@ public class Scene26 : MonoBehaviour
 
     public virtual void Update()
     {
-        // True every held frame, so a click can leave before typing ends.
-        if (Input.GetMouseButton(0))
+        // True on the frame of a press, so a click can leave before typing ends.
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel("Scene 27");
         }

@@ -52,9 +52,9 @@ public class Scene27 : MonoBehaviour
 	
 	public void Update()
 	{
-		// GetMouseButton is true on every frame the button is held, so a click during typing skips
+		// GetMouseButtonDown is true on the frame of a press, so a click during typing skips
 		// straight to "Scene 28".
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
 			Application.LoadLevel("Scene 28");
 		}

@@ -46,7 +46,7 @@ public class Scene28 : MonoBehaviour
 	
 	public void Update()
 	{
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
 			Application.LoadLevel("Scene 29");
 		}

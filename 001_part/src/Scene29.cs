@@ -46,7 +46,7 @@ public class Scene29 : MonoBehaviour
 	
 	public void Update()
 	{
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
 			// Goes on to "Scene 30"; that name must be in the build list.
 			Application.LoadLevel("Scene 30");

@@ -50,7 +50,7 @@ public class Scene3 : MonoBehaviour
 	
 	public void Update()
 	{
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
 			Application.LoadLevel("Scene 4");
 		}

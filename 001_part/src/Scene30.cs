@@ -48,7 +48,7 @@ public class Scene30 : MonoBehaviour
 	
 	public void Update()
 	{
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
 			// Leads to "Scene 31", which in turn goes on to "Scene 32".
 			Application.LoadLevel("Scene 31");

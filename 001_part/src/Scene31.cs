@@ -46,7 +46,7 @@ public class Scene31 : MonoBehaviour
 	
 	public void Update()
 	{
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
 			// Goes on to "Scene 32", the next scene of the story.
 			Application.LoadLevel("Scene 32");

@@ -46,9 +46,8 @@ public class Scene32 : MonoBehaviour
 	
 	public void Update()
 	{
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
-			// A held button is seen by the next scene's Update as well.
 			Application.LoadLevel("Scene 33");
 		}
 	}

@@ -46,7 +46,7 @@ public class Scene33 : MonoBehaviour
 	
 	public void Update()
 	{
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
 			// The last line of the story; the next click goes to "Credits" instead of another
 			// scene.

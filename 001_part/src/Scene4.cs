@@ -44,9 +44,9 @@ public class Scene4 : MonoBehaviour
 	
 	public void Update()
 	{
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
-			// Any frame with the left button down loads "Scene 5".
+			// The frame the left button goes down loads "Scene 5".
 			Application.LoadLevel("Scene 5");
 		}
 	}

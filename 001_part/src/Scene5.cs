@@ -44,7 +44,7 @@ public class Scene5 : MonoBehaviour
 	
 	public void Update()
 	{
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
 			// The next scene starts as soon as the button is down, even mid-line.
 			Application.LoadLevel("Scene 6");

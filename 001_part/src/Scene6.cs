@@ -44,9 +44,8 @@ public class Scene6 : MonoBehaviour
 	
 	public void Update()
 	{
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
-			// A press held through the load is also seen by the next scene.
 			Application.LoadLevel("Scene 7");
 		}
 	}

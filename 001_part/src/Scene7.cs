@@ -50,7 +50,7 @@ public class Scene7 : MonoBehaviour
 	public void Update()
 	{
 		// A click still moves on at once, so the line is rarely seen in full.
-		if (Input.GetMouseButton(0))
+		if (Input.GetMouseButtonDown(0))
 		{
 			Application.LoadLevel("Scene 8");
 		}

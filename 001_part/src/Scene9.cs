@@ -44,8 +44,8 @@ public class Scene9 : MonoBehaviour
 	
 	public void Update()
 	{
-		// The left button loads "Scene 10" on any frame it is held.
-		if (Input.GetMouseButton(0))
+		// The left button loads "Scene 10" on the frame it goes down.
+		if (Input.GetMouseButtonDown(0))
 		{
 			Application.LoadLevel("Scene 10");
 		}

@@ -6,8 +6,8 @@ using UnityEngine;
 using UnityScript.Lang;
 
 /// <summary>
-/// Shows the line in showText one character at a time in a fixed label, and reloads a level while
-/// the left mouse button is held.
+/// Shows the line in showText one character at a time in a fixed label, and reloads a level when
+/// the left mouse button is pressed.
 /// </summary>
 [Serializable]
 public class a : MonoBehaviour
@@ -69,9 +69,9 @@ public class a : MonoBehaviour
 
     public virtual void Update()
     {
-        // GetMouseButton is true on every frame the button is held, so a press acts even while the
+        // GetMouseButtonDown is true on the frame of a press, so a press acts even while the
         // text is still typing.
-        if (Input.GetMouseButton(0))
+        if (Input.GetMouseButtonDown(0))
         {
             Application.LoadLevel(string.Empty);
         }

@@ -22,8 +22,8 @@ public class creds : MonoBehaviour
 	
 	public void Update()
 	{
-		// Any left-button frame returns to "Menu".
-		if (Input.GetMouseButton(0))
+		// A left-button press returns to "Menu".
+		if (Input.GetMouseButtonDown(0))
 		{
 			Application.LoadLevel("Menu");
 		}
