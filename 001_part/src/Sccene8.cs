@@ -52,7 +52,7 @@ public class Sccene8 : MonoBehaviour
         int _showText_length = _showText.Length;
         while (i < _showText_length)
         {
-            word = RuntimeServices.op_Addition(word, (object) (char) (short) _showText[i]);
+            word = RuntimeServices.op_Addition(word, _showText[i]);
             if (sound)
             {
                 base.audio.PlayOneShot(sound);

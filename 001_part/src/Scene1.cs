@@ -59,7 +59,7 @@ public class Scene1 : MonoBehaviour
         {
             // The label is rebuilt from the grown string on each OnGUI call, so each new letter
             // appears on the next repaint.
-            word = RuntimeServices.op_Addition(word, (object) (char) (short) _showText[i]);
+            word = RuntimeServices.op_Addition(word, _showText[i]);
             if (sound)
             {
                 base.audio.PlayOneShot(sound);

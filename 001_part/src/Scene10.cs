@@ -56,7 +56,7 @@ public class Scene10 : MonoBehaviour
         int _showText_length = _showText.Length;
         while (i < _showText_length)
         {
-            word = RuntimeServices.op_Addition(word, (object) (char) (short) _showText[i]);
+            word = RuntimeServices.op_Addition(word, _showText[i]);
             if (sound)
             {
                 // PlayOneShot lets the clips overlap, so a long clip layers once per letter.

@@ -56,7 +56,7 @@ public class Scene13 : MonoBehaviour
         int _showText_length = _showText.Length;
         while (i < _showText_length)
         {
-            word = RuntimeServices.op_Addition(word, (object) (char) (short) _showText[i]);
+            word = RuntimeServices.op_Addition(word, _showText[i]);
             if (sound)
             {
                 // PlayOneShot needs an AudioSource component. The call is skipped if sound is

@@ -55,7 +55,7 @@ public class Scene17 : MonoBehaviour
         int _showText_length = _showText.Length;
         while (i < _showText_length)
         {
-            word = RuntimeServices.op_Addition(word, (object) (char) (short) _showText[i]);
+            word = RuntimeServices.op_Addition(word, _showText[i]);
             if (sound)
             {
                 // Plays once per letter if a clip is set. It requires an AudioSource.

@@ -55,7 +55,7 @@ public class Scene18 : MonoBehaviour
         int _showText_length = _showText.Length;
         while (i < _showText_length)
         {
-            word = RuntimeServices.op_Addition(word, (object) (char) (short) _showText[i]);
+            word = RuntimeServices.op_Addition(word, _showText[i]);
             if (sound)
             {
                 // Needs an AudioSource on the same object. Skipped when sound is unassigned.

@@ -55,7 +55,7 @@ public class a : MonoBehaviour
         {
             // Characters are appended to word, so the label grows by one letter per step. word
             // starts empty, so no speaker name comes before the text.
-            word = RuntimeServices.op_Addition(word, (object) (char) (short) _showText[i]);
+            word = RuntimeServices.op_Addition(word, _showText[i]);
             if (sound)
             {
                 base.audio.PlayOneShot(sound);
