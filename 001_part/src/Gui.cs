@@ -32,7 +32,7 @@ public class Gui : MonoBehaviour
 
     public virtual IEnumerator TypeText()
     {
-        System.Collections.IEnumerator iterator = UnityRuntimeServices.GetEnumerator(UnityRuntimeServices.Invoke(word, "ToCharArray", new object[0], typeof(MonoBehaviour)));
+        IEnumerator iterator = UnityRuntimeServices.GetEnumerator(UnityRuntimeServices.Invoke(word, "ToCharArray", new object[0], typeof(MonoBehaviour)));
         while (iterator.MoveNext())
         {
             object letter = iterator.Current;
@@ -48,7 +48,7 @@ public class Gui : MonoBehaviour
             }
             // letterPause is whole seconds. At the default of 5, a 10-letter text takes 50
             // seconds.
-            yield return new WaitForSeconds((float) letterPause);
+            yield return new WaitForSeconds(letterPause);
         }
     }
 

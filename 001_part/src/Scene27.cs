@@ -12,7 +12,7 @@ public class Scene27 : MonoBehaviour
 	
 	public Font font;
 	public int fontSize =  25;
-	public double letterPause =  (double)0.05f;
+	public double letterPause =  0.05f;
 	public AudioClip sound;
 	[NonSerialized]
 	public static string showText =  "\n\tWelcome To the trip to the afterlife.";
@@ -45,7 +45,7 @@ public class Scene27 : MonoBehaviour
 			{
 				audio.PlayOneShot(sound);
 			}
-			yield return new WaitForSeconds(((float)(letterPause)));
+			yield return new WaitForSeconds((float)letterPause);
 			x++;
 		}
 	}

@@ -9,7 +9,7 @@ public class Scene3 : MonoBehaviour
 	
 	public Font font;
 	public int fontSize =  25;
-	public double letterPause =  (double)0.05f;
+	public double letterPause =  0.05f;
 	public AudioClip sound;
 	/// <summary>
 	/// Static and non-serialized, so the inspector never sets it; each "\n\t" starts a new indented
@@ -43,7 +43,7 @@ public class Scene3 : MonoBehaviour
 			{
 				audio.PlayOneShot(sound);
 			}
-			yield return new WaitForSeconds(((float)(letterPause)));
+			yield return new WaitForSeconds((float)letterPause);
 			x++;
 		}
 	}

@@ -9,7 +9,7 @@ public class Scene30 : MonoBehaviour
 	
 	public Font font;
 	public int fontSize =  25;
-	public double letterPause =  (double)0.05f;
+	public double letterPause =  0.05f;
 	public AudioClip sound;
 	/// <summary>
 	/// Punctuation is typed like letters: 12 characters at 0.05 s take 0.6 s.
@@ -41,7 +41,7 @@ public class Scene30 : MonoBehaviour
 			{
 				audio.PlayOneShot(sound);
 			}
-			yield return new WaitForSeconds(((float)(letterPause)));
+			yield return new WaitForSeconds((float)letterPause);
 			x++;
 		}
 	}

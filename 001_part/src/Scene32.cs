@@ -9,7 +9,7 @@ public class Scene32 : MonoBehaviour
 	
 	public Font font;
 	public int fontSize =  25;
-	public double letterPause =  (double)0.05f;
+	public double letterPause =  0.05f;
 	public AudioClip sound;
 	[NonSerialized]
 	public static string showText =  "\n\tNOOOOOOOOO!";
@@ -39,7 +39,7 @@ public class Scene32 : MonoBehaviour
 				audio.PlayOneShot(sound);
 			}
 			// WaitForSeconds runs on scaled time, so a Time.timeScale of zero stops the typing.
-			yield return new WaitForSeconds(((float)(letterPause)));
+			yield return new WaitForSeconds((float)letterPause);
 			x++;
 		}
 	}

@@ -9,7 +9,7 @@ public class Scene33 : MonoBehaviour
 	
 	public Font font;
 	public int fontSize =  25;
-	public double letterPause =  (double)0.05f;
+	public double letterPause =  0.05f;
 	public AudioClip sound;
 	[NonSerialized]
 	public static string showText =  "\n\tSee ya later cat. HAHAHAHAHA.";
@@ -39,7 +39,7 @@ public class Scene33 : MonoBehaviour
 			{
 				audio.PlayOneShot(sound);
 			}
-			yield return new WaitForSeconds(((float)(letterPause)));
+			yield return new WaitForSeconds((float)letterPause);
 			x++;
 		}
 	}

@@ -7,7 +7,7 @@ using UnityEngine;
 public class Scene4 : MonoBehaviour
 {
 	
-	public double letterPause =  (double)0.05f;
+	public double letterPause =  0.05f;
 	public AudioClip sound;
 	[NonSerialized]
 	public static string showText =  "\n\tI am a pharaoh. I must make it to the afterlife.";
@@ -37,7 +37,7 @@ public class Scene4 : MonoBehaviour
 			{
 				audio.PlayOneShot(sound);
 			}
-			yield return new WaitForSeconds(((float)(letterPause)));
+			yield return new WaitForSeconds((float)letterPause);
 			x++;
 		}
 	}

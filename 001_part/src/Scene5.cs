@@ -7,7 +7,7 @@ using UnityEngine;
 public class Scene5 : MonoBehaviour
 {
 	
-	public double letterPause =  (double)0.05f;
+	public double letterPause =  0.05f;
 	public AudioClip sound;
 	[NonSerialized]
 	public static string showText =  "\n\tI just said that you stupid feline. Gez how about you\n\tjust narrate the story yourself.";
@@ -37,7 +37,7 @@ public class Scene5 : MonoBehaviour
 			{
 				audio.PlayOneShot(sound);
 			}
-			yield return new WaitForSeconds(((float)(letterPause)));
+			yield return new WaitForSeconds((float)letterPause);
 			x++;
 		}
 	}

@@ -13,7 +13,7 @@ public class Scene7 : MonoBehaviour
 	/// Five seconds per character, so even the opening "\n\t" takes ten seconds before any word
 	/// shows.
 	/// </summary>
-	public double letterPause =  (double)5;
+	public double letterPause =  5;
 	public AudioClip sound;
 	[NonSerialized]
 	public static string showText =  "\n\tThe reason the other cat knows. Ahhh! screw it. I’m not\n\tpaid enough for this.";
@@ -42,7 +42,7 @@ public class Scene7 : MonoBehaviour
 			{
 				audio.PlayOneShot(sound);
 			}
-			yield return new WaitForSeconds(((float)(letterPause)));
+			yield return new WaitForSeconds((float)letterPause);
 			x++;
 		}
 	}

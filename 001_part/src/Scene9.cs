@@ -7,7 +7,7 @@ using UnityEngine;
 public class Scene9 : MonoBehaviour
 {
 	
-	public double letterPause =  (double)0.05f;
+	public double letterPause =  0.05f;
 	public AudioClip sound;
 	[NonSerialized]
 	public static string showText =  "\n\tDon’t worry I help you.";
@@ -37,7 +37,7 @@ public class Scene9 : MonoBehaviour
 			{
 				audio.PlayOneShot(sound);
 			}
-			yield return new WaitForSeconds(((float)(letterPause)));
+			yield return new WaitForSeconds((float)letterPause);
 			x++;
 		}
 	}

@@ -8,7 +8,7 @@ using UnityEngine;
 public class boatRocking : MonoBehaviour
 {
 	
-	public double amplitude =  (double)0.1f;
+	public double amplitude =  0.1f;
 	public float speed =  0.1f;
 	public double y0;
 	

@@ -7,7 +7,7 @@ public class creds : MonoBehaviour
 	
 	public Font font;
 	public int fontSize =  25;
-	public double letterPause =  (double)0.05f;
+	public double letterPause =  0.05f;
 	public AudioClip sound;
 	/// <summary>
 	/// The credits text is fixed here and shown whole, without typing.
