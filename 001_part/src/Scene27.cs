@@ -37,8 +37,8 @@ public class Scene27 : MonoBehaviour
 		int x =  0;
 		// The leading "\n\t" puts the line under the name; 39 characters at 0.05 s take 1.95 s.
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			if (sound)

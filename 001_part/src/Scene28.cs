@@ -31,8 +31,8 @@ public class Scene28 : MonoBehaviour
 		int x =  0;
 		// Nine characters, "\n\t" included, take 0.45 s to type.
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			if (sound)

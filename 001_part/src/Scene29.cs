@@ -31,8 +31,8 @@ public class Scene29 : MonoBehaviour
 		int x =  0;
 		// Seven characters, "\n\t" included, type out in 0.35 s.
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			if (sound)

@@ -34,8 +34,8 @@ public class Scene3 : MonoBehaviour
 	{
 		int x =  0;
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			// Every character, newlines and tabs included, costs one pause and one click sound.
 			word += _showText[x];

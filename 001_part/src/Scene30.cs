@@ -33,8 +33,8 @@ public class Scene30 : MonoBehaviour
 	{
 		int x =  0;
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			if (sound)

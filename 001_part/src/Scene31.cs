@@ -31,8 +31,8 @@ public class Scene31 : MonoBehaviour
 		int x =  0;
 		// 20 characters at 0.05 s take 1.0 s before the line is complete.
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			if (sound)

@@ -30,8 +30,8 @@ public class Scene32 : MonoBehaviour
 	{
 		int x =  0;
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			if (sound)

@@ -31,8 +31,8 @@ public class Scene33 : MonoBehaviour
 		int x =  0;
 		// The string is copied to an array once, so the loop count is fixed at start.
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			if (sound)

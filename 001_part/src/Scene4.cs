@@ -29,8 +29,8 @@ public class Scene4 : MonoBehaviour
 		int x =  0;
 		// 50 characters at 0.05 s take 2.5 s; clicking earlier leaves the line unfinished.
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			if (sound)

@@ -28,8 +28,8 @@ public class Scene5 : MonoBehaviour
 	{
 		int x =  0;
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			// Only the clip is checked; PlayOneShot goes through the AudioSource on this object.

@@ -29,8 +29,8 @@ public class Scene6 : MonoBehaviour
 		int x =  0;
 		// 16 characters at 0.05 s take 0.8 s, then the coroutine ends.
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			if (sound)

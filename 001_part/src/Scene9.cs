@@ -29,8 +29,8 @@ public class Scene9 : MonoBehaviour
 		int x =  0;
 		// 25 characters at 0.05 s take 1.25 s to type.
 		char[] _showText = showText.ToCharArray();
-		int of = _showText.Length;
-		while (x < of)
+		int _showText_length = _showText.Length;
+		while (x < _showText_length)
 		{
 			word += _showText[x];
 			if (sound)
