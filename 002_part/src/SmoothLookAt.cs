@@ -19,19 +19,16 @@ public class SmoothLookAt : MonoBehaviour
             {
                 Quaternion rotation;
                 
-                float z = target.position.z;
                 Vector3 bias_z = transform.position;
-                bias_z.z = z;
+                bias_z.z = target.position.z;
                 transform.position = bias_z;
                 
-                float y = target.position.y + 5;
                 Vector3 bias_y = transform.position;
-                bias_y.y = y;
+                bias_y.y = target.position.y + 5;
                 transform.position = bias_y;
                 
-                float x = target.position.y + 15;
                 Vector3 bias_x = transform.position;
-                bias_x.x = x;
+                bias_x.x = target.position.y + 15;
                 transform.position = bias_x;
                 // Aims 5 units above the target's pivot.
                 rotation = Quaternion.LookRotation(target.position - transform.position + new Vector3(0,5,0));
