@@ -1,5 +1,5 @@
 // A plain stand-in of the Unity engine's scripting surface (namespace UnityEngine): only the types and
-// members that the scripts of 001_part and 002_part use. Unity itself is not rebuilt; the frame loop
+// members that the game's scripts in game/ use. Unity itself is not rebuilt; the frame loop
 // that runs the scripts is in Engine.cs.
 using System;
 using System.Collections;
