@@ -55,7 +55,7 @@ public class Sccene8 : MonoBehaviour
             word = RuntimeServices.op_Addition(word, _showText[i]);
             if (sound)
             {
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             // Waiting after each letter means that at 0.05 s, 20 letters take one second.
             yield return new WaitForSeconds((float) letterPause);

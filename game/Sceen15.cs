@@ -60,7 +60,7 @@ public class Sceen15 : MonoBehaviour
             if (sound)
             {
                 // Needs an AudioSource on this object. It runs only when a clip is assigned.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

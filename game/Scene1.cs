@@ -62,7 +62,7 @@ public class Scene1 : MonoBehaviour
             word = RuntimeServices.op_Addition(word, _showText[i]);
             if (sound)
             {
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             // With the wait placed after each letter, 20 letters take one second at 0.05.
             yield return new WaitForSeconds((float) letterPause);

@@ -60,7 +60,7 @@ public class Scene10 : MonoBehaviour
             if (sound)
             {
                 // PlayOneShot lets the clips overlap, so a long clip layers once per letter.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

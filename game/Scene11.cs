@@ -60,7 +60,7 @@ public class Scene11 : MonoBehaviour
             if (sound)
             {
                 // Runs only if a clip is assigned. It needs an AudioSource on the same object.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

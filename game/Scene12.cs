@@ -60,7 +60,7 @@ public class Scene12 : MonoBehaviour
             {
                 // Plays once per letter when a clip is set. It needs an AudioSource on this
                 // object.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

@@ -61,7 +61,7 @@ public class Scene13 : MonoBehaviour
             {
                 // PlayOneShot needs an AudioSource component. The call is skipped if sound is
                 // unassigned.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

@@ -59,7 +59,7 @@ public class Scene19 : MonoBehaviour
             if (sound)
             {
                 // Runs only when a clip is assigned, and needs an AudioSource on this object.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

@@ -59,7 +59,7 @@ public class Scene2 : MonoBehaviour
             if (sound)
             {
                 // PlayOneShot needs an AudioSource. The call is skipped if no clip is set.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

@@ -59,7 +59,7 @@ public class Scene20 : MonoBehaviour
             if (sound)
             {
                 // Plays per letter when a clip is assigned. It needs an AudioSource.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

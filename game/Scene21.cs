@@ -59,7 +59,7 @@ public class Scene21 : MonoBehaviour
             if (sound)
             {
                 // Needs an AudioSource on this object. Skipped when sound is unassigned.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

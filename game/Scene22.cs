@@ -60,7 +60,7 @@ public class Scene22 : MonoBehaviour
             if (sound)
             {
                 // Plays once per letter if a clip is set. It requires an AudioSource.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

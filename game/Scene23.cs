@@ -60,7 +60,7 @@ public class Scene23 : MonoBehaviour
             if (sound)
             {
                 // Needs an AudioSource on this object. The call is skipped if no clip is assigned.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

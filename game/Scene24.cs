@@ -59,7 +59,7 @@ public class Scene24 : MonoBehaviour
             if (sound)
             {
                 // Runs only when a clip is assigned. It needs an AudioSource on the same object.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

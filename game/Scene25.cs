@@ -60,7 +60,7 @@ public class Scene25 : MonoBehaviour
             if (sound)
             {
                 // Needs an AudioSource. Skipped when sound is unassigned.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

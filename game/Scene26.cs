@@ -60,7 +60,7 @@ public class Scene26 : MonoBehaviour
             if (sound)
             {
                 // Plays once per letter when a clip is set. It requires an AudioSource.
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             yield return new WaitForSeconds((float) letterPause);
             i++;

@@ -58,7 +58,7 @@ public class a : MonoBehaviour
             word = RuntimeServices.op_Addition(word, _showText[i]);
             if (sound)
             {
-                base.audio.PlayOneShot(sound);
+                audio.PlayOneShot(sound);
             }
             // The wait comes after each letter, so the first letter shows at once and each later
             // one follows letterPause seconds after the one before.
